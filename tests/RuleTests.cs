@@ -1,0 +1,102 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The tests share the engine's static state: they run one at a time, each starting with a level load.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+public class RuleTests {
+
+	// An object with a box collider, in the level the test has loaded.
+	public static GameObject Make (string name, float x, float y, float size) {
+		GameObject o = new GameObject (name);
+		o.transform.position = new Vector3 (x, y, 0);
+		o.transform.localScale = new Vector3 (size, size, size);
+		o.AddComponent<Collider2D> ();
+		return o;
+	}
+
+	static void At (GameObject o, float x, float y, float z, float scale) {
+		Assert.Equal (x, o.transform.position.x, 4);
+		Assert.Equal (y, o.transform.position.y, 4);
+		Assert.Equal (z, o.transform.position.z, 4);
+		Assert.Equal (scale, o.transform.localScale.x, 4);
+		Assert.Equal (scale, o.transform.localScale.y, 4);
+	}
+
+	[Fact]
+	public void BarriersStepRespawnAtTheirLaneAndEndTheGameOnThePlayer () {
+		Action<GameObject>[] scripts = {
+			o => o.AddComponent<LeftBarrierMovement> (),
+			o => o.AddComponent<MiddleBarrierMovement> (),
+			o => o.AddComponent<RightBarrierMovement> ()
+		};
+		float[] steps = { -.06f, 0, .0525f };
+		float[] spawns = { -2.8f, 0, 2.5f };
+		for (int i = 0; i < 3; i++) {
+			Engine.Load ("test");
+			GameObject barrier = Make ("barri", 0, 0, 1);
+			scripts[i] (barrier);
+			Make ("rock", 0, 0, 1);
+			Engine.Frame ();
+			At (barrier, steps[i], -.075f, 0, 1.01875f);
+			Make ("BarrierTrig", 0, 0, 1);
+			Engine.Frame ();
+			At (barrier, spawns[i], 14.14075f, 0, .708f);
+			Assert.Equal (.708f, barrier.transform.localScale.z);
+			Assert.Equal ("test", Engine.level);
+			Make ("Player", spawns[i], 14, 1);
+			Engine.Frame ();
+			Assert.Equal ("GameOver", Engine.level);
+		}
+	}
+
+	[Fact]
+	public void PlayerTouchedByABarrierEndsTheGame () {
+		Engine.Load ("test");
+		Make ("Player", 0, 0, 1).AddComponent<playerMovement> ();
+		Make ("rock", 0, 0, 1);
+		Engine.Frame ();
+		Assert.Equal ("test", Engine.level);
+		Make ("barri", 0, 0, 1);
+		Engine.Frame ();
+		Assert.Equal ("GameOver", Engine.level);
+	}
+
+	[Fact]
+	public void TowerMovesByDeltaTimeAndAnyTouchResetsIt () {
+		Engine.Load ("test");
+		GameObject tower = Make ("tower", 0, 0, 1);
+		tower.AddComponent<TowerMovement> ();
+		Engine.Frame ();
+		At (tower, 7.5f / 60, -5f / 60, 0, 1 + 1.25f / 60);
+		Make ("rock", 0, 0, 1);
+		Engine.Frame ();
+		At (tower, 5.3f, 14.04f, -5, 1);
+	}
+
+	[Fact]
+	public void CloudMovesRightAndATouchSendsItBack () {
+		Engine.Load ("test");
+		GameObject cloud = Make ("cloud", 0, 20, 1);
+		cloud.AddComponent<cloudMovement> ();
+		Engine.Frame ();
+		At (cloud, 2f / 60, 20, 0, 1);
+		Make ("cloudtrig", 0, 20, 1).AddComponent<cloudtrigger> ();
+		Engine.Frame ();
+		At (cloud, -40, 20, 0, 1);
+	}
+
+	[Fact]
+	public void BarriersMovementSinksLowObjectsAndHoldsThem () {
+		Engine.Load ("test");
+		GameObject low = Make ("low", 1, 6, 1), high = Make ("high", 1, 7, 1);
+		low.AddComponent<BarriersMovement> ();
+		high.AddComponent<BarriersMovement> ();
+		Engine.Frame ();
+		At (high, 1, 7, 0, 1);
+		low.transform.position = new Vector3 (5, 5, 5);
+		Engine.Frame ();
+		At (low, 1, 6, -10, 1);
+	}
+}
