@@ -18,13 +18,12 @@ public class playerMovement : MonoBehaviour {
 	Vector3 pos;
 
 	/// <summary>
-	/// Picks a lowercase letter code from 97 to 122. The reroll compares the raw number, not the
-	/// letter, to prevNum, and prevNum holds a letter code, so the same letter can still return.
+	/// Picks a lowercase letter code from 97 to 122, other than prevNum's letter.
 	/// </summary>
 	int getNewKey(int prevNum)
 	{
 		int num = Random.Range (0, 999999);
-		while(num==prevNum)
+		while(num % 26 + 97==prevNum)
 			 num = Random.Range (0, 999999);
 		return num % 26 + 97;
 	}
@@ -57,8 +56,7 @@ public class playerMovement : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The three checks run in sequence, so after one key the next check tests a new letter in
-		// the same frame.
+		// One move a frame: the new letters are tested from the next frame on.
 		if (Input.GetKeyDown (kechar1.ToString ())) {
 			// Lanes sit at x -15, 0 and 15; kechar1 is the left lane even though its label script
 			// is named mid.
@@ -82,7 +80,7 @@ public class playerMovement : MonoBehaviour {
 			Debug.Log(kechar1+"  "+kechar2+"   "+kechar3);
 		}
 
-		if (Input.GetKeyDown (kechar2.ToString ())) {
+		else if (Input.GetKeyDown (kechar2.ToString ())) {
 			pos.x=0f;
 			scor++;
 			audio.PlayOneShot(moveSound);
@@ -103,7 +101,7 @@ public class playerMovement : MonoBehaviour {
 			Debug.Log(kechar1+"  "+kechar2+"   "+kechar3);
 		}
 		
-		if (Input.GetKeyDown (kechar3.ToString ())) {
+		else if (Input.GetKeyDown (kechar3.ToString ())) {
 			pos.x=15f;
 			scor++;
 			audio.PlayOneShot(moveSound);
@@ -123,7 +121,6 @@ public class playerMovement : MonoBehaviour {
 			kechar3=(char)randNum3;
 			Debug.Log(kechar1+"  "+kechar2+"   "+kechar3);
 		}
-		 // Written every frame, so the last matching key in a frame decides the lane.
 		 transform.position = pos;
 	}
 }

@@ -8,6 +8,6 @@ public class score : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Reads the static score each frame, so no reference to the player is needed.
-		guiText.text="Socre :"+playerMovement.scor;
+		guiText.text="Score :"+playerMovement.scor;
 	}
 }

@@ -99,4 +99,25 @@ public class RuleTests {
 		Engine.Frame ();
 		At (low, 1, 6, -10, 1);
 	}
+
+	[Fact]
+	public void EachLaneKeyMovesAndScoresOnceAndChangesEveryLetter () {
+		Engine.Load ("test");
+		GameObject player = new GameObject ("Player");
+		playerMovement movement = player.AddComponent<playerMovement> ();
+		movement.audio = player.AddComponent<AudioSource> ();
+		movement.moveSound = new AudioClip ();
+		Engine.Frame ();
+		playerMovement.scor = 0;
+		float[] lanes = { -15, 0, 15 };
+		for (int i = 0; i < 300; i++) {
+			char[] last = { playerMovement.kechar1, playerMovement.kechar2, playerMovement.kechar3 };
+			Engine.Frame (last[i % 3].ToString ());
+			Assert.Equal (lanes[i % 3], player.transform.position.x);
+			Assert.Equal (i + 1, playerMovement.scor);
+			Assert.NotEqual (last[0], playerMovement.kechar1);
+			Assert.NotEqual (last[1], playerMovement.kechar2);
+			Assert.NotEqual (last[2], playerMovement.kechar3);
+		}
+	}
 }
