@@ -9,7 +9,7 @@ using UnityEngine;
 public static class Program {
 
 	// An object with a box collider of this size.
-	static GameObject Put (string name, float x, float y, float width, float height) {
+	public static GameObject Put (string name, float x, float y, float width, float height) {
 		GameObject o = new GameObject (name);
 		o.transform.position = new Vector3 (x, y, 0);
 		o.transform.localScale = new Vector3 (width, height, 1);
@@ -78,8 +78,9 @@ public static class Program {
 				keys.Add (key.Key == ConsoleKey.Enter ? "return" : char.ToLower (key.KeyChar).ToString ());
 			}
 			Engine.Frame (keys.ToArray ());
-			if (Line () != shown)
-				Debug.Log (shown = Line ());
+			string line = Line ();
+			if (line != shown)
+				Debug.Log (shown = line);
 			Thread.Sleep (1000 / 60);
 		}
 	}

@@ -7,15 +7,6 @@ using Xunit;
 
 public class RuleTests {
 
-	// An object with a box collider, in the level the test has loaded.
-	public static GameObject Make (string name, float x, float y, float size) {
-		GameObject o = new GameObject (name);
-		o.transform.position = new Vector3 (x, y, 0);
-		o.transform.localScale = new Vector3 (size, size, size);
-		o.AddComponent<Collider2D> ();
-		return o;
-	}
-
 	static void At (GameObject o, float x, float y, float z, float scale) {
 		Assert.Equal (x, o.transform.position.x, 4);
 		Assert.Equal (y, o.transform.position.y, 4);
@@ -35,17 +26,17 @@ public class RuleTests {
 		float[] spawns = { -2.8f, 0, 2.5f };
 		for (int i = 0; i < 3; i++) {
 			Engine.Load ("test");
-			GameObject barrier = Make ("barri", 0, 0, 1);
+			GameObject barrier = Program.Put ("barri", 0, 0, 1, 1);
 			scripts[i] (barrier);
-			Make ("rock", 0, 0, 1);
+			Program.Put ("rock", 0, 0, 1, 1);
 			Engine.Frame ();
 			At (barrier, steps[i], -.075f, 0, 1.01875f);
-			Make ("BarrierTrig", 0, 0, 1);
+			Program.Put ("BarrierTrig", 0, 0, 1, 1);
 			Engine.Frame ();
 			At (barrier, spawns[i], 14.14075f, 0, .708f);
 			Assert.Equal (.708f, barrier.transform.localScale.z);
 			Assert.Equal ("test", Engine.level);
-			Make ("Player", spawns[i], 14, 1);
+			Program.Put ("Player", spawns[i], 14, 1, 1);
 			Engine.Frame ();
 			Assert.Equal ("GameOver", Engine.level);
 		}
@@ -54,11 +45,11 @@ public class RuleTests {
 	[Fact]
 	public void PlayerTouchedByABarrierEndsTheGame () {
 		Engine.Load ("test");
-		Make ("Player", 0, 0, 1).AddComponent<playerMovement> ();
-		Make ("rock", 0, 0, 1);
+		Program.Put ("Player", 0, 0, 1, 1).AddComponent<playerMovement> ();
+		Program.Put ("rock", 0, 0, 1, 1);
 		Engine.Frame ();
 		Assert.Equal ("test", Engine.level);
-		Make ("barri", 0, 0, 1);
+		Program.Put ("barri", 0, 0, 1, 1);
 		Engine.Frame ();
 		Assert.Equal ("GameOver", Engine.level);
 	}
@@ -66,11 +57,11 @@ public class RuleTests {
 	[Fact]
 	public void TowerMovesByDeltaTimeAndAnyTouchResetsIt () {
 		Engine.Load ("test");
-		GameObject tower = Make ("tower", 0, 0, 1);
+		GameObject tower = Program.Put ("tower", 0, 0, 1, 1);
 		tower.AddComponent<TowerMovement> ();
 		Engine.Frame ();
 		At (tower, 7.5f / 60, -5f / 60, 0, 1 + 1.25f / 60);
-		Make ("rock", 0, 0, 1);
+		Program.Put ("rock", 0, 0, 1, 1);
 		Engine.Frame ();
 		At (tower, 5.3f, 14.04f, -5, 1);
 	}
@@ -78,11 +69,11 @@ public class RuleTests {
 	[Fact]
 	public void CloudMovesRightAndATouchSendsItBack () {
 		Engine.Load ("test");
-		GameObject cloud = Make ("cloud", 0, 20, 1);
+		GameObject cloud = Program.Put ("cloud", 0, 20, 1, 1);
 		cloud.AddComponent<cloudMovement> ();
 		Engine.Frame ();
 		At (cloud, 2f / 60, 20, 0, 1);
-		Make ("cloudtrig", 0, 20, 1).AddComponent<cloudtrigger> ();
+		Program.Put ("cloudtrig", 0, 20, 1, 1).AddComponent<cloudtrigger> ();
 		Engine.Frame ();
 		At (cloud, -40, 20, 0, 1);
 	}
@@ -90,7 +81,7 @@ public class RuleTests {
 	[Fact]
 	public void BarriersMovementSinksLowObjectsAndHoldsThem () {
 		Engine.Load ("test");
-		GameObject low = Make ("low", 1, 6, 1), high = Make ("high", 1, 7, 1);
+		GameObject low = Program.Put ("low", 1, 6, 1, 1), high = Program.Put ("high", 1, 7, 1, 1);
 		low.AddComponent<BarriersMovement> ();
 		high.AddComponent<BarriersMovement> ();
 		Engine.Frame ();
