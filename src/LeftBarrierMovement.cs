@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class LeftBarrierMovement : MonoBehaviour {
 	
-	Vector3 velocity;
+	Vector3 pos;
 	Vector3 size;
 	float speed=5f;
 	
 	// Use this for initialization
 	void Start () {
-		velocity = transform.position;
+		pos = transform.position;
 		size = transform.localScale;
 		// Overrides the field default; speed is a per-frame step, not scaled by deltaTime, so
 		// motion depends on frame rate.
@@ -20,10 +20,10 @@ public class LeftBarrierMovement : MonoBehaviour {
 		// Hitting BarrierTrig recycles the barrier to its spawn point at lane x -2.8 and its
 		// starting scale of .708.
 		if (collider.name.Equals ("BarrierTrig")) {
-			velocity.x=-2.8f;
-			velocity.y=14.14075f;
-			velocity.z=0;
-			transform.position=velocity;
+			pos.x=-2.8f;
+			pos.y=14.14075f;
+			pos.z=0;
+			transform.position=pos;
 			size.x=.708f;
 			size.y=.708f;
 			size.z=.708f;
@@ -40,10 +40,10 @@ public class LeftBarrierMovement : MonoBehaviour {
 		size.y += 0.25f * speed ;
 		
 		transform.localScale = size;
-		velocity.y -= speed;
+		pos.y -= speed;
 		// Drifts left at 0.8 of the fall rate so the barrier follows the left lane's perspective
 		// line.
-		velocity.x -= 0.8f*speed;
-		transform.position = velocity;
+		pos.x -= 0.8f*speed;
+		transform.position = pos;
 	}
 }

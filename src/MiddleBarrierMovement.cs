@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class MiddleBarrierMovement : MonoBehaviour {
 
-	Vector3 velocity;
+	Vector3 pos;
 	Vector3 size;
 	float speed=5f;
 
 	// Use this for initialization
 	void Start () {
-		velocity = transform.position;
+		pos = transform.position;
 		size = transform.localScale;
 		// Per-frame step without deltaTime, e.g. 0.075 down and 0.01875 growth each frame.
 		speed=.075f;
@@ -18,10 +18,10 @@ public class MiddleBarrierMovement : MonoBehaviour {
 		Debug.Log ("triggered middleeeeeeeeeeeeee "+collider.name);
 		// Recycles to the middle lane at x 0 with the same spawn y and scale as the side barriers.
 		if (collider.name.Equals ("BarrierTrig")) {
-			velocity.x=0;
-			velocity.y=14.14075f;
-			velocity.z=0;
-			transform.position=velocity;
+			pos.x=0;
+			pos.y=14.14075f;
+			pos.z=0;
+			transform.position=pos;
 			size.x=.708f;
 			size.y=.708f;
 			size.z=.708f;
@@ -38,8 +38,8 @@ public class MiddleBarrierMovement : MonoBehaviour {
 		size.y += 0.25f * speed ;
 		
 		transform.localScale = size;
-		velocity.y -= speed;
+		pos.y -= speed;
 
-		transform.position = velocity;
+		transform.position = pos;
 	}
 }

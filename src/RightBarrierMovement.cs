@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class RightBarrierMovement : MonoBehaviour {
 	
-	Vector3 velocity;
+	Vector3 pos;
 	Vector3 size;
 	float speed=5f;
 	
 	// Use this for initialization
 	void Start () {
-		velocity = transform.position;
+		pos = transform.position;
 		size = transform.localScale;
 		speed=.075f;
 	}
@@ -17,10 +17,10 @@ public class RightBarrierMovement : MonoBehaviour {
 		Debug.Log ("triggered righttttttttt"+collider.name);
 		if (collider.name.Equals ("BarrierTrig")) {
 			// Respawns at x 2.5, which is not the mirror of the left lane's -2.8.
-			velocity.x=2.5f;
-			velocity.y=14.14075f;
-			velocity.z=0;
-			transform.position=velocity;
+			pos.x=2.5f;
+			pos.y=14.14075f;
+			pos.z=0;
+			transform.position=pos;
 			size.x=.708f;
 			size.y=.708f;
 			size.z=.708f;
@@ -37,9 +37,9 @@ public class RightBarrierMovement : MonoBehaviour {
 		size.y += 0.25f * speed ;
 		
 		transform.localScale = size;
-		velocity.y -= speed;
+		pos.y -= speed;
 		// Drifts right at 0.7 of the fall rate, unlike the left barrier's 0.8.
-		velocity.x += 0.7f*speed;
-		transform.position = velocity;
+		pos.x += 0.7f*speed;
+		transform.position = pos;
 	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TowerMovement : MonoBehaviour {
 
-	Vector3 velocity;
+	Vector3 pos;
 	Vector3 size;
 	public float speed=5f;
 	public float XMovement=1f;
@@ -10,7 +10,7 @@ public class TowerMovement : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		velocity = transform.position;
+		pos = transform.position;
 		size = transform.localScale;
 	}
 
@@ -19,10 +19,10 @@ public class TowerMovement : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D collider) {
 		Debug.Log ("triggered "+collider.name);
-		velocity.x=5.3f;
-		velocity.y=14.04f;
-		velocity.z=-5;
-		transform.position=velocity;
+		pos.x=5.3f;
+		pos.y=14.04f;
+		pos.z=-5;
+		transform.position=pos;
 		size = new Vector3(1f,1f,1f);
 		transform.localScale=size;
 	}
@@ -36,9 +36,9 @@ public class TowerMovement : MonoBehaviour {
 		transform.localScale = size;
 
 
-		velocity.y -= speed*Time.deltaTime;
+		pos.y -= speed*Time.deltaTime;
 		// Moves right 1.5 units per unit fallen.
-		velocity.x +=1.5f*speed*Time.deltaTime ;
-		transform.position = velocity;
+		pos.x +=1.5f*speed*Time.deltaTime ;
+		transform.position = pos;
 	}
 }
